@@ -1,0 +1,58 @@
+namespace RcmContract
+{
+    /// <summary>
+    /// Represents input to mobility service configuration job.
+    /// It includes information on which VM mobility service is to be install, context in which it is installed and information required communicate with VM.
+    /// </summary>
+    public class ConfigureMobilityServiceOnVMwareVmJobInput : ConfigureMobilityServiceJobInputBase
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ConfigureMobilityServiceOnVMwareVmJobInput"/> class.
+        /// </summary>
+        public ConfigureMobilityServiceOnVMwareVmJobInput()
+        {
+            // Nothing to do.
+        }
+
+        /// <summary>
+        /// Gets or sets the vCenter/Vsphere hypervisor server name.
+        /// </summary>
+        public string VcenterServerName { get; set; }
+
+        /// <summary>
+        /// Gets or sets the vCenter/Vsphere hypervisor server port.
+        /// </summary>
+        public uint VcenterServerPort { get; set; }
+
+        /// <summary>
+        /// Gets or sets the run as account Id of vCenter/Vsphere to be used to communicate.
+        /// </summary>
+        public string VcenterRunAsAccountId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the VM instance UUID.
+        /// </summary>
+        public string VmInstanceUuid { get; set; }
+
+        /// <summary>
+        /// Gets or sets the VM display name known to vCenter/vSphere.
+        /// </summary>
+        public string VmDisplayName { get; set; }
+
+        /// <summary>
+        /// Gets or sets the run as account Id for guest/VM credentials.
+        /// </summary>
+        public string VmRunAsAccountId { get; set; }
+
+        /// <summary>
+        /// Returns a string that represents the current object.
+        /// </summary>
+        /// <returns>
+        /// A string that represents the current object.
+        /// </returns>
+        public override string ToString()
+        {
+            return RcmDataContractUtils.RcmSafeToString(this);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace RcmContract
+{
+    /// <summary>
+    /// Represents the azureAuthorizeAlrMachineRequestOutput.
+    /// </summary>
+    public class OnPremToAzureAuthorizeAlrMachineResponse
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="OnPremToAzureAuthorizeAlrMachineResponse"/> class.
+        /// </summary>
+        public OnPremToAzureAuthorizeAlrMachineResponse()
+        {
+            // Nothing to do.
+        }
+
+        /// <summary>
+        /// Gets or sets response status.
+        /// </summary>
+        public string ResponseStatus { get; set; }
+
+        // the following fields are added for HMAC authz
+
+        /// <summary>
+        /// Gets or sets the response action.
+        /// </summary>
+        public string ResponseAction { get; set; }
+
+        /// <summary>
+        /// Gets or sets the response nonce.
+        /// </summary>
+        public string ResponseNonce { get; set; }
+
+        /// <summary>
+        /// Gets or sets the reply signature.
+        /// </summary>
+        public string ReplySignature { get; set; }
+
+        /// <summary>
+        /// Returns a string that represents the current object.
+        /// </summary>
+        /// <returns>
+        /// A string that represents the current object.
+        /// </returns>
+        public override string ToString()
+        {
+            return RcmDataContractUtils.RcmSafeToString(this);
+        }
+    }
+}

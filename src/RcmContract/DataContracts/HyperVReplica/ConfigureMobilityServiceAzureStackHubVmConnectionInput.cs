@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+namespace RcmContract
+{
+    [DataContract]
+    public class ConfigureMobilityServiceAzureStackHubVmConnectionInput : ConfigureMobilityServiceConnectionInput
+    {
+        [IgnoreDataMember]
+        public sealed override string VirtualizationPlatform
+        {
+            get { return "AzureStackHub"; }
+        }
+
+        public string VmArmId { get; set; }
+
+        public string VmDisplayName { get; set; }
+
+        public override string ToString()
+        {
+            return RcmDataContractUtils.RcmSafeToString(this);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace RcmContract
+{
+
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class ProtectionPairHealthEvent : HealthEvent
+    {
+        public ProtectionPairHealthEvent(string eventCode, string eventSeverity, string eventSource, long eventTime, Dictionary<string, string> messageParams) : base(eventCode, eventSeverity, eventSource, eventTime, messageParams)
+        {
+        }
+
+        public override string ToString()
+        {
+            return RcmDataContractUtils.RcmSafeToString(this);
+        }
+
+    }
+}

@@ -1,0 +1,40 @@
+using System.Runtime.Serialization;
+
+namespace RcmContract
+{
+    /// <summary>
+    /// Input to start replication
+    /// </summary>
+    [DataContract]
+    public class StartReplicationInput
+    {
+        /// <summary>
+        /// Gets or sets the protection pair id
+        /// </summary>
+        [DataMember]
+        public string ProtectionPairId
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Gets or sets the workflow id
+        /// </summary>
+        [DataMember]
+        public string WorkflowId
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Returns string representation for the object.
+        /// </summary>
+        /// <returns>safe string representation of the object.</returns>
+        public override string ToString()
+        {
+            return RcmDataContractUtils.RcmSafeToString(this);
+        }
+    }
+}

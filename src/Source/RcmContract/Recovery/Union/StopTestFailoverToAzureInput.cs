@@ -1,0 +1,40 @@
+using System.Runtime.Serialization;
+
+namespace RcmContract
+{
+    /// <summary>
+    /// Contract to capture stop test failover to azure operation
+    /// </summary>
+    [DataContract]
+    public class StopTestFailoverToAzureInput
+    {
+        /// <summary>
+        /// Gets or sets protection pair id
+        /// </summary>
+        [DataMember]
+        public string ProtectionPairId
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Gets or sets test failover workflow id
+        /// </summary>
+        [DataMember]
+        public string TestFailoverWorkflowId
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Returns string representation for the object.
+        /// </summary>
+        /// <returns>safe string representation of the object.</returns>
+        public override string ToString()
+        {
+            return RcmDataContractUtils.RcmSafeToString(this);
+        }
+    }
+}
