@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using RcmEnum;
+using static RcmContract.RcmEnum;
 
 namespace RcmContract
 {

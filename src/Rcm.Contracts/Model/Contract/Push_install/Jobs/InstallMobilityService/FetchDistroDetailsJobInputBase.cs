@@ -1,0 +1,9 @@
+namespace RcmContract
+{
+    /// <summary>
+    /// Represents input to fetch distro details job.
+    /// </summary>
+    public abstract class FetchDistroDetailsJobInputBase
+    {
+    }
+}
