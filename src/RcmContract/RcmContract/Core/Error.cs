@@ -137,7 +137,7 @@ namespace RcmContract
             var parameterstring = string.Join(
                     ",",
                     this.MessageParameters
-                    .Select(kv => kv.Key + "=" + kv.Value)
+                    .OrderBy(kv => kv.Key).Select(kv => kv.Key + "=" + kv.Value)
                     .ToArray());
             return string.Join("_", new string[] { this.ComponentId, this.ErrorCode, this.Message, this.PossibleCauses, this.RecommendedAction, this.Severity, parameterstring }).GetHashCode();
         }

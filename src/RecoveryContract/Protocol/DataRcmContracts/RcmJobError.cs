@@ -131,7 +131,7 @@ namespace RcmContract {
                 this.RecommendedAction,
                 this.Severity,
                 this.ComponentError == null ? null : this.ComponentError.ToString(),
-                string.Join(",", this.MessageParameters.Select(kv => kv.Key + "=" + kv.Value).ToArray())
+                string.Join(",", this.MessageParameters.OrderBy(kv => kv.Key).Select(kv => kv.Key + "=" + kv.Value).ToArray())
                 ).GetHashCode();
         }
     }
