@@ -120,7 +120,9 @@ public class AgentSettingsTests
                 IsAgentUpgradeable = true,
                 AutoUpgradeSchedule = new MobilityAgentAutoUpgradeSchedule(),
                 AutoResyncTimeWindow = new TimeWindow(),
-                RcmProxyTransportSettings = new RcmProxyTransportSettings { Id = "proxy", Port = 9443 }
+                RcmProxyTransportSettings = new RcmProxyTransportSettings { Id = "proxy", Port = 9443 },
+                IsPrivateEndpointEnabled = true,
+                SupportEventHubMessaging = true
             };
             settings.Tunables["tunable"] = "1";
             return settings;
@@ -186,7 +188,8 @@ public class AgentSettingsTests
             DataPathTransportSettings = "data settings",
             ControlPathTransportType = "control",
             ControlPathTransportSettings = "control settings",
-            ComponentTelemetrySettings = TestData.Telemetry(new RcmProxyTelemetrySettings())
+            ComponentTelemetrySettings = TestData.Telemetry(new RcmProxyTelemetrySettings()),
+            AutoUpgradeSchedule = new MobilityAgentAutoUpgradeSchedule()
         });
         settings.SourceAgentTunables["tunable"] = "1";
         AddMachines(settings.SourceMachineIds, settings.ProtectionDisabledSourceMachineIds, settings.DisassociatedSourceMachineIds);

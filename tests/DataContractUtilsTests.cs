@@ -75,19 +75,42 @@ public class DataContractUtilsTests
         input.ReplicationPairs.Add(new BlobStorageReplicationPairInput { SourceBlobId = "blob", LogStorageAccountType = "Standard_LRS" });
         input.ReplicationPairs.Add(new ManagedDiskReplicationPairInput { SourceManagedDiskId = "disk" });
 
-        var serializer = new DataContractJsonSerializer(typeof(AddDisksInput));
-        AddDisksInput read;
-        using (var stream = new MemoryStream())
-        {
-            serializer.WriteObject(stream, input);
-            stream.Position = 0;
-            read = (AddDisksInput)serializer.ReadObject(stream);
-        }
+        AddDisksInput read = RoundTrip(input);
 
         Assert.Equal("workflow", read.WorkflowId);
         var blob = Assert.IsType<BlobStorageReplicationPairInput>(read.ReplicationPairs[0]);
         Assert.Equal("blob", blob.SourceBlobId);
         Assert.Equal("Standard_LRS", blob.GetLogStorageAccountType());
         Assert.Equal("disk", Assert.IsType<ManagedDiskReplicationPairInput>(read.ReplicationPairs[1]).SourceManagedDiskId);
+    }
+
+    [Fact]
+    public void ConnectionInputAndMachineDetailsKeepEveryFieldOnTheWire()
+    {
+        var switchInput = new OnPremToAzureSwitchApplianceViaPushInstallationInput
+        {
+            ConnectionInput = new ConfigureMobilityServiceAzureStackHubVmConnectionInput { VmArmId = "arm-id", VmDisplayName = "vm" }
+        };
+        var machine = new MachineDetails { Id = "m1", CertificateThumbprint = "thumbprint" };
+        machine.Disks.Add(new MachineDetails.DiskDetails { Id = "d1" });
+
+        var connection = (ConfigureMobilityServiceAzureStackHubVmConnectionInput)RoundTrip(switchInput).ConnectionInput;
+        MachineDetails readMachine = RoundTrip(machine);
+
+        Assert.Equal("arm-id", connection.VmArmId);
+        Assert.Equal("vm", connection.VmDisplayName);
+        Assert.Equal("thumbprint", readMachine.CertificateThumbprint);
+        Assert.Equal(machine, readMachine);
+    }
+
+    private static T RoundTrip<T>(T contract)
+    {
+        var serializer = new DataContractJsonSerializer(typeof(T));
+        using (var stream = new MemoryStream())
+        {
+            serializer.WriteObject(stream, contract);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
+        }
     }
 }

@@ -212,6 +212,8 @@ namespace RcmContract
             this.ComponentTelemetrySettings =
                 RcmDataContractUtils<RcmProxyTelemetrySettings>
                     .RcmDeepClone(st.ComponentTelemetrySettings);
+            this.AutoUpgradeSchedule =
+                RcmDataContractUtils<MobilityAgentAutoUpgradeSchedule>.RcmDeepClone(st.AutoUpgradeSchedule);
 
             foreach (var machine in st.SourceMachineIds)
             {

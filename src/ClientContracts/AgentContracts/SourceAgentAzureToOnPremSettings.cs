@@ -58,6 +58,8 @@ namespace RcmContract
             this.AutoResyncTimeWindow =
                RcmDataContractUtils<TimeWindow>.RcmDeepClone(
                    agentSettings.AutoResyncTimeWindow);
+            this.IsPrivateEndpointEnabled = agentSettings.IsPrivateEndpointEnabled;
+            this.SupportEventHubMessaging = agentSettings.SupportEventHubMessaging;
         }
     }
 }

@@ -495,6 +495,7 @@ namespace RcmContract
         /// Gets or sets the certificate thumbprint for the source machine. This will be used to authenticate the 
         /// source machine when calling exposed RCM APIs.
         /// </summary>
+        [DataMember]
         public string CertificateThumbprint { get; set; }
 
         /// <summary>

@@ -11,8 +11,10 @@ namespace RcmContract
             get { return "AzureStackHub"; }
         }
 
+        [DataMember]
         public string VmArmId { get; set; }
 
+        [DataMember]
         public string VmDisplayName { get; set; }
 
         public override string ToString()
