@@ -44,7 +44,7 @@ namespace RcmContract
         public void Validate(PublisherDetails publisherDetails = null)
         {
             bool result = true;
-            bool unsuppored = false;
+            bool unsupported = false;
             string tenantId = string.Empty;
             string objectId = string.Empty;
             string applianceId = string.Empty;
@@ -67,7 +67,7 @@ namespace RcmContract
             if (!Enum.TryParse(this.MessageSource, out MonitoringMsgEnum.MonitoringMessageSource messageSource))
             {
                 result = false;
-                unsuppored = true;
+                unsupported = true;
                 validationMsg.AppendFormat("Unable to convert '" + this.MessageSource + "' to type " + string.Format("'{0}' due to possible ", typeof(MonitoringMsgEnum.MonitoringMessageSource)) + "contract mismatch.");
                 validationMsg.AppendLine($"{nameof(this.MessageSource)} contains invalid data.");
                 validationMsg.AppendLine();
@@ -176,8 +176,8 @@ namespace RcmContract
                     case "ProcessServerProcessServerProtectionPairHealth":
                     case "ReprotectAgentReprotectAgentAzureToOnPremVmHealth":
                     case "OnPremToAzureReplicationAgentOnPremToAzureReplicationAgentVmHealth":
-                        var protPairMsgCxtt = RcmDataContractUtils.JsonDeserialize<SourceAgentProtectionPairMsgContext>(this.MessageContext, true);
-                        if (!protPairMsgCxtt.Validate(out errorMessage))
+                        var protPairMsgCtxt = RcmDataContractUtils.JsonDeserialize<SourceAgentProtectionPairMsgContext>(this.MessageContext, true);
+                        if (!protPairMsgCtxt.Validate(out errorMessage))
                         {
                             result = false;
                             validationMsg.AppendLine(errorMessage);
@@ -185,9 +185,9 @@ namespace RcmContract
                         }
                         else
                         {
-                            tenantId = protPairMsgCxtt.TenantId;
-                            objectId = protPairMsgCxtt.ObjectId;
-                            applianceId = protPairMsgCxtt.SourceMachineId;
+                            tenantId = protPairMsgCtxt.TenantId;
+                            objectId = protPairMsgCtxt.ObjectId;
+                            applianceId = protPairMsgCtxt.SourceMachineId;
                         }
 
                         break;
@@ -303,7 +303,7 @@ namespace RcmContract
                     default:
                         string errorMsg = $"MessageSource '{this.MessageSource}' or MessageType '{this.MessageType}' set to unexpected value.";
                         result = false;
-                        unsuppored = true;
+                        unsupported = true;
                         validationMsg.AppendLine(errorMsg);
                         validationMsg.AppendLine();
                         break;
@@ -329,7 +329,7 @@ namespace RcmContract
                 msg.AppendFormat("SendMonitoringMsgInput failed following validations.");
                 msg.AppendLine();
                 msg.AppendLine(validationMsg.ToString());
-                if (unsuppored)
+                if (unsupported)
                 {
                     throw new NotSupportedException(msg.ToString());
                 }
