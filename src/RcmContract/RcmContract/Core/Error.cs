@@ -119,17 +119,17 @@ namespace RcmContract
 
         public override bool Equals(object obj)
         {
-            ComponentError diskObj = obj as ComponentError;
-            if (diskObj == null) { return false; }
+            ComponentError errorObj = obj as ComponentError;
+            if (errorObj == null) { return false; }
             return
-                diskObj.ComponentId == this.ComponentId &&
-                diskObj.ErrorCode == this.ErrorCode &&
-                diskObj.Message == this.Message &&
-                diskObj.PossibleCauses == this.PossibleCauses &&
-                diskObj.RecommendedAction == this.RecommendedAction &&
-                diskObj.Severity == this.Severity &&
-                diskObj.MessageParameters.Count == this.MessageParameters.Count &&
-                !diskObj.MessageParameters.Except(this.MessageParameters).Any();
+                errorObj.ComponentId == this.ComponentId &&
+                errorObj.ErrorCode == this.ErrorCode &&
+                errorObj.Message == this.Message &&
+                errorObj.PossibleCauses == this.PossibleCauses &&
+                errorObj.RecommendedAction == this.RecommendedAction &&
+                errorObj.Severity == this.Severity &&
+                errorObj.MessageParameters.Count == this.MessageParameters.Count &&
+                !errorObj.MessageParameters.Except(this.MessageParameters).Any();
         }
 
         public override int GetHashCode()
