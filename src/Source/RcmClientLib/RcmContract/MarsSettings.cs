@@ -80,8 +80,8 @@ namespace RcmContract
         public override void CopyAgentSettings(AgentSettingsBase agentSettings, string machineId)
         {
             base.CopyAgentSettings(agentSettings, machineId);
-            MarsSettings processServerSettings = agentSettings as MarsSettings;
-            this.ComponentTelemetrySettings = RcmDataContractUtils<MarsTelemetrySettings>.RcmDeepClone(processServerSettings.ComponentTelemetrySettings);
+            MarsSettings marsSettings = agentSettings as MarsSettings;
+            this.ComponentTelemetrySettings = RcmDataContractUtils<MarsTelemetrySettings>.RcmDeepClone(marsSettings.ComponentTelemetrySettings);
         }
     }
 }
