@@ -713,31 +713,31 @@ namespace RcmContract
         public override void CopyAgentSettings(AgentSettingsBase agentSettings, string machineId)
         {
             base.CopyAgentSettings(agentSettings, machineId);
-            var st = agentSettings as OnPremToAzureReplicationAgentSettings;
+            var inputAgentSettings = agentSettings as OnPremToAzureReplicationAgentSettings;
 
-            if (st.ReplicationSettings.ContainsKey(machineId))
+            if (inputAgentSettings.ReplicationSettings.ContainsKey(machineId))
             {
                 this.ReplicationSettings.Add(
                     machineId,
                     RcmDataContractUtils<OnPremToAzureAgentReplicationPairSettings>
-                        .RcmDeepClone(st.ReplicationSettings[machineId]));
+                        .RcmDeepClone(inputAgentSettings.ReplicationSettings[machineId]));
             }
 
-            this.ControlPathTransportType = st.ControlPathTransportType;
-            this.ControlPathTransportSettings = st.ControlPathTransportSettings;
-            this.ComponentTelemetrySettings = RcmDataContractUtils<OnPremToAzureReplicationAgentTelemetrySettings>.RcmDeepClone(st.ComponentTelemetrySettings);
+            this.ControlPathTransportType = inputAgentSettings.ControlPathTransportType;
+            this.ControlPathTransportSettings = inputAgentSettings.ControlPathTransportSettings;
+            this.ComponentTelemetrySettings = RcmDataContractUtils<OnPremToAzureReplicationAgentTelemetrySettings>.RcmDeepClone(inputAgentSettings.ComponentTelemetrySettings);
 
-            foreach (var machine in st.SourceMachineIds)
+            foreach (var machine in inputAgentSettings.SourceMachineIds)
             {
                 this.SourceMachineIds.Add(machine);
             }
 
-            foreach (var machine in st.ProtectionDisabledSourceMachineIds)
+            foreach (var machine in inputAgentSettings.ProtectionDisabledSourceMachineIds)
             {
                 this.ProtectionDisabledSourceMachineIds.Add(machine);
             }
 
-            foreach (var machine in st.DisassociatedSourceMachineIds)
+            foreach (var machine in inputAgentSettings.DisassociatedSourceMachineIds)
             {
                 this.DisassociatedSourceMachineIds.Add(machine);
             }

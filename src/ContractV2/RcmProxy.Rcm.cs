@@ -193,39 +193,39 @@ namespace RcmContract
             string machineId)
         {
             base.CopyAgentSettings(agentSettings, machineId);
-            var st = agentSettings as RcmProxySettings;
+            var inputAgentSettings = agentSettings as RcmProxySettings;
 
-            if (st.SourceAgentSettings.ContainsKey(machineId))
+            if (inputAgentSettings.SourceAgentSettings.ContainsKey(machineId))
             {
-                this.SourceAgentSettings.Add(machineId, RcmDataContractUtils<OnPremToAzureSourceAgentSettings>.RcmDeepClone(st.SourceAgentSettings[machineId]));
+                this.SourceAgentSettings.Add(machineId, RcmDataContractUtils<OnPremToAzureSourceAgentSettings>.RcmDeepClone(inputAgentSettings.SourceAgentSettings[machineId]));
             }
 
-            foreach (var key in st.SourceAgentTunables.Keys)
+            foreach (var key in inputAgentSettings.SourceAgentTunables.Keys)
             {
-                this.SourceAgentTunables.Add(key, st.SourceAgentTunables[key]);
+                this.SourceAgentTunables.Add(key, inputAgentSettings.SourceAgentTunables[key]);
             }
 
-            this.DataPathTransportType = st.DataPathTransportType;
-            this.DataPathTransportSettings = st.DataPathTransportSettings;
-            this.ControlPathTransportType = st.ControlPathTransportType;
-            this.ControlPathTransportSettings = st.ControlPathTransportSettings;
+            this.DataPathTransportType = inputAgentSettings.DataPathTransportType;
+            this.DataPathTransportSettings = inputAgentSettings.DataPathTransportSettings;
+            this.ControlPathTransportType = inputAgentSettings.ControlPathTransportType;
+            this.ControlPathTransportSettings = inputAgentSettings.ControlPathTransportSettings;
             this.ComponentTelemetrySettings =
                 RcmDataContractUtils<RcmProxyTelemetrySettings>
-                    .RcmDeepClone(st.ComponentTelemetrySettings);
+                    .RcmDeepClone(inputAgentSettings.ComponentTelemetrySettings);
             this.AutoUpgradeSchedule =
-                RcmDataContractUtils<MobilityAgentAutoUpgradeSchedule>.RcmDeepClone(st.AutoUpgradeSchedule);
+                RcmDataContractUtils<MobilityAgentAutoUpgradeSchedule>.RcmDeepClone(inputAgentSettings.AutoUpgradeSchedule);
 
-            foreach (var machine in st.SourceMachineIds)
+            foreach (var machine in inputAgentSettings.SourceMachineIds)
             {
                 this.SourceMachineIds.Add(machine);
             }
 
-            foreach (var machine in st.ProtectionDisabledSourceMachineIds)
+            foreach (var machine in inputAgentSettings.ProtectionDisabledSourceMachineIds)
             {
                 this.ProtectionDisabledSourceMachineIds.Add(machine);
             }
 
-            foreach (var machine in st.DisassociatedSourceMachineIds)
+            foreach (var machine in inputAgentSettings.DisassociatedSourceMachineIds)
             {
                 this.DisassociatedSourceMachineIds.Add(machine);
             }
