@@ -1,116 +1,279 @@
-using System.Collections.Generic;
 using System.Text;
 
 namespace RcmContract
 {
-    public class SourceAgentClusterProtectionHealthMessage
+    /// <summary>
+    /// Message Context for agent where the target is azure.
+    /// </summary>
+    public class SourceAgentClusterProtectionMessageContext
     {
-        public SourceAgentClusterProtectionHealthMessage()
+        public SourceAgentClusterProtectionMessageContext(
+            string tenantId,
+            string objectId,
+            string sourceClusterId,
+            string virtualNodeMachineId,
+            string subscriptionId,
+            string containerId,
+            string resourceId,
+            string resourceLocation,
+            string vaultResourceArmId,
+            string protectionScenario)
         {
-            this.HealthIssues = new List<HealthIssue>();
+            TenantId = tenantId;
+            ObjectId = objectId;
+            SourceClusterId = sourceClusterId;
+            VirtualNodeMachineId = virtualNodeMachineId;
+            SubscriptionId = subscriptionId;
+            ContainerId = containerId;
+            ResourceId = resourceId;
+            ResourceLocation = resourceLocation;
+            VaultResourceArmId = vaultResourceArmId;
+            ProtectionScenario = protectionScenario;
         }
 
-        public List<HealthIssue> HealthIssues { get; set; }
+        public string TenantId { get; set; }
+        public string ObjectId { get; set; }
+        public string SourceClusterId { get; set; }
+        public string VirtualNodeMachineId { get; set; }
+
+        public string SubscriptionId { get; set; }
+        public string ContainerId { get; set; }
+        public string ResourceId { get; set; }
+        public string ResourceLocation { get; set; }
+        public string VaultResourceArmId { get; set; }
+        public string ProtectionScenario { get; set; }
 
         /// <inheritdoc />
         public override string ToString()
         {
             return RcmDataContractUtils.RcmSafeToString(this);
         }
-    }
-
-    public class SourceAgentSharedDiskReplicationHealthMessage
-    {
-        public SourceAgentSharedDiskReplicationHealthMessage()
-        {
-            this.SharedDiskHealthDetailsMap = new Dictionary<string, List<HealthIssue>>();
-        }
-
-        //// Map from RA Id  of the RA to notify to list of health issue on that RA. 
-        public Dictionary<string, List<HealthIssue>> SharedDiskHealthDetailsMap { get; set; }
-
-        /// <inheritdoc />
-        public override string ToString()
-        {
-            return RcmDataContractUtils.RcmSafeToString(this);
-        }
-    }
-
-    public class SourceAgentSyncProgressMsgBase
-    {
-        public string ReplicationPairId { get; set; }
-
-        public string ReplicationSessionId { get; set; }
-
-        public long NumberOfBlocksSynced { get; set; }
-
-        public long TotalNumberOfBlocks { get; set; }
-
-        public int MatchedBytesRatio { get; set; }
-
-        public long EstimatedTimeRemaining { get; set; }
-
-        public long ResyncLast15MinutesTransferredBytes { get; set; }
-
-        public string ResyncLastDataTransferTimeUtc { get; set; }
-
-        public long ResyncProcessedBytes { get; set; }
-
-        public long ResyncTransferredBytes { get; set; }
-
-        public string ResyncCopyStartTimeUtc { get; set; }
-
 
         public virtual bool Validate(out string validationMsg)
         {
-            bool result = true;
-            StringBuilder validationResultBuilder = new StringBuilder();
+            bool validationResult = true;
+            StringBuilder validationMsgBuilder = new StringBuilder();
 
-            if (string.IsNullOrWhiteSpace(this.ReplicationSessionId))
+            if (string.IsNullOrWhiteSpace(TenantId))
             {
-                result = false;
-                validationResultBuilder.AppendLine("Replication session ID is null or empty.");
-                validationResultBuilder.AppendLine();
+                validationResult = false;
+                validationMsgBuilder.AppendLine("TenantId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
             }
 
-            if (string.IsNullOrWhiteSpace(this.ReplicationPairId))
+            if (string.IsNullOrWhiteSpace(ObjectId))
             {
-                result = false;
-                validationResultBuilder.AppendLine("ReplicationPairId is null or empty.");
-                validationResultBuilder.AppendLine();
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ObjectId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
             }
 
-            if (NumberOfBlocksSynced > TotalNumberOfBlocks)
+            if (string.IsNullOrWhiteSpace(SubscriptionId))
             {
-                result = false;
-                validationResultBuilder.AppendLine(
-                    $"Dropping NumberOfBlocksSynced: {this.NumberOfBlocksSynced} is greater than TotalNumberOfBlocks: {this.TotalNumberOfBlocks}");
-                validationResultBuilder.AppendLine();
+                validationResult = false;
+                validationMsgBuilder.AppendLine("SubsciptionId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
             }
 
-            validationMsg = validationResultBuilder.ToString();
-            return result;
+            if (string.IsNullOrWhiteSpace(ContainerId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ContainerId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ResourceId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ResourceId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ResourceLocation))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ResourceLocation is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(this.SourceClusterId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("SourceClusterId is null or empty.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(this.VirtualNodeMachineId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("VirtualNodeMachineId is null or empty.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            validationMsg = validationMsgBuilder.ToString();
+            return validationResult;
         }
 
-        public override string ToString()
+        public ResourceDetails ToResourceDetails()
         {
-            return RcmDataContractUtils.RcmSafeToString(this);
+            return new ResourceDetails()
+            {
+                ContainerId = this.ContainerId,
+                ResourceId = this.ResourceId,
+                ResourceLocation = this.ResourceLocation,
+                SubscriptionId = this.SubscriptionId
+            };
         }
     }
 
-    public class SourceAgentVirtualNodeProtectionHealthMessage
+    /// <summary>
+    /// Message Context for agent where the target is azure.
+    /// </summary>
+    public class SourceAgentMessageContextBase
     {
-        public SourceAgentVirtualNodeProtectionHealthMessage()
+        public SourceAgentMessageContextBase(
+            string tenantId,
+            string objectId,
+            string sourceMachineId,
+            string subscriptionId,
+            string containerId,
+            string resourceId,
+            string resourceLocation,
+            string vaultResourceArmId,
+            string protectionScenario)
         {
-            this.HealthIssues = new List<HealthIssue>();
+            TenantId = tenantId;
+            ObjectId = objectId;
+            SourceMachineId = sourceMachineId;
+            SubscriptionId = subscriptionId;
+            ContainerId = containerId;
+            ResourceId = resourceId;
+            ResourceLocation = resourceLocation;
+            VaultResourceArmId = vaultResourceArmId;
+            ProtectionScenario = protectionScenario;
         }
 
-        public List<HealthIssue> HealthIssues { get; set; }
+        public string TenantId { get; set; }
+
+        public string ObjectId { get; set; }
+
+        public string SourceMachineId { get; set; }
+
+        public string SubscriptionId { get; set; }
+
+        public string ContainerId { get; set; }
+
+        public string ResourceId { get; set; }
+
+        public string ResourceLocation { get; set; }
+
+        public string VaultResourceArmId { get; set; }
+
+        public string ProtectionScenario { get; set; }
 
         /// <inheritdoc />
         public override string ToString()
         {
             return RcmDataContractUtils.RcmSafeToString(this);
+        }
+
+        public virtual bool ValidateForA2A(out string validationMsg)
+        {
+            bool validationResult = true;
+            StringBuilder validationMsgBuilder = new StringBuilder();
+
+            if (string.IsNullOrWhiteSpace(TenantId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("TenantId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ObjectId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ObjectId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(SourceMachineId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("SourceMachineId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            validationMsg = validationMsgBuilder.ToString();
+            return validationResult;
+        }
+
+        public virtual bool Validate(out string validationMsg)
+        {
+            bool validationResult = true;
+            StringBuilder validationMsgBuilder = new StringBuilder();
+
+            if (string.IsNullOrWhiteSpace(TenantId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("TenantId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ObjectId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ObjectId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(SubscriptionId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("SubsciptionId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ContainerId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ContainerId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ResourceId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ResourceId is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(ResourceLocation))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("ResourceLocation is null or contains only white space.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            if (string.IsNullOrWhiteSpace(this.SourceMachineId))
+            {
+                validationResult = false;
+                validationMsgBuilder.AppendLine("SourceMachineId is null or empty.");
+                validationMsgBuilder.AppendLine();
+            }
+
+            validationMsg = validationMsgBuilder.ToString();
+            return validationResult;
+        }
+
+        public ResourceDetails ToResourceDetails()
+        {
+            return new ResourceDetails()
+            {
+                ContainerId = this.ContainerId,
+                ResourceId = this.ResourceId,
+                ResourceLocation = this.ResourceLocation,
+                SubscriptionId = this.SubscriptionId
+            };
         }
     }
 }

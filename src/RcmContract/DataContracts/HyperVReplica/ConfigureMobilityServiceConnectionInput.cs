@@ -3,20 +3,11 @@ using System.Runtime.Serialization;
 namespace RcmContract
 {
     [DataContract]
-    public class ConfigureMobilityServicePhysicalServerConnectionInput : ConfigureMobilityServiceConnectionInput
+    [KnownType(typeof(ConfigureMobilityServicePhysicalServerConnectionInput))]
+    [KnownType(typeof(ConfigureMobilityServiceVMwareVmConnectionInput))]
+    [KnownType(typeof(ConfigureMobilityServiceAzureStackHubVmConnectionInput))]
+    public abstract class ConfigureMobilityServiceConnectionInput
     {
-        [IgnoreDataMember]
-        public sealed override string VirtualizationPlatform
-        {
-            get { return "Physical"; }
-        }
-
-        [DataMember]
-        public string RunAsAccountId { get; set; }
-
-        public override string ToString()
-        {
-            return RcmDataContractUtils.RcmSafeToString(this);
-        }
+        public abstract string VirtualizationPlatform { get; }
     }
 }
