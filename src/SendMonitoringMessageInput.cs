@@ -62,9 +62,7 @@ namespace RcmContract
                 validationMsg.AppendLine($"{nameof(this.MessageSource)}  is null or contains only white space.");
                 validationMsg.AppendLine();
             }
-            else
-
-            if (!Enum.TryParse(this.MessageSource, out MonitoringMsgEnum.MonitoringMessageSource messageSource))
+            else if (!Enum.TryParse(this.MessageSource, out MonitoringMsgEnum.MonitoringMessageSource messageSource))
             {
                 result = false;
                 unsupported = true;
