@@ -22,7 +22,7 @@ namespace RcmContract
 
             public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
             {
-                return IPAddress.Parse((string)reader.Value);
+                return reader.TokenType == JsonToken.Null ? null : IPAddress.Parse((string)reader.Value);
             }
         }
     }

@@ -66,7 +66,7 @@ namespace RcmContract
             {
                 result = false;
                 unsupported = true;
-                validationMsg.AppendFormat("Unable to convert '" + this.MessageSource + "' to type " + string.Format("'{0}' due to possible ", typeof(MonitoringMsgEnum.MonitoringMessageSource)) + "contract mismatch.");
+                validationMsg.Append("Unable to convert '" + this.MessageSource + "' to type " + string.Format("'{0}' due to possible ", typeof(MonitoringMsgEnum.MonitoringMessageSource)) + "contract mismatch.");
                 validationMsg.AppendLine($"{nameof(this.MessageSource)} contains invalid data.");
                 validationMsg.AppendLine();
             }

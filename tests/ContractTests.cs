@@ -145,6 +145,7 @@ public class ContractTests
 
         Assert.Equal("\"fe80::1\"", json);
         Assert.Equal(address, JsonConvert.DeserializeObject<IPAddress>(json, converter));
+        Assert.Null(JsonConvert.DeserializeObject<IPAddress>("null", converter));
     }
 
     [Fact]

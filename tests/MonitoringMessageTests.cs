@@ -53,6 +53,7 @@ public class MonitoringMessageTests
 
     [Theory]
     [InlineData("Unknown", "ApplianceComponentHealth")]
+    [InlineData("Unknown{0}", "ApplianceComponentHealth")]
     [InlineData("Mars", "ProcessServerComponentHealth")]
     public void UnknownSourceOrTypeIsNotSupported(string source, string type)
     {
